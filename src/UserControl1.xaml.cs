@@ -51,7 +51,7 @@ namespace WpfControlLibrary1
             // is shown.
             viewPort3d.ResetCamera();
 
-            Mouse.OverrideCursor = Cursors.Arrow;
+            Mouse.OverrideCursor = null;
             
         }
 
