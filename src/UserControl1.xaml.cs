@@ -61,7 +61,7 @@ namespace WpfControlLibrary1
         /// </summary>
         private Model3D Display3d(string model)
         {
-            Model3D device1 = null;
+            Model3D model3D = null;
 
             try
             {
@@ -69,7 +69,7 @@ namespace WpfControlLibrary1
 
                
                 //Load the 3D Model file.This will return a Model3D object
-                device1 = import3D.Load(model);
+                model3D = import3D.Load(model);
             }
             catch (Exception e)
             {
@@ -78,7 +78,7 @@ namespace WpfControlLibrary1
                 MessageBox.Show("Exception Error : " + e.StackTrace);
             }
 
-            return device1;
+            return model3D;
         }
 
     }
